@@ -34,12 +34,15 @@ namespace DaltaVan
         public static OpAuth startOpAuth(string email, string CognomeNome)
         {
             OpAuth answ = new OpAuth();
-            // An empty email keeps both names at "NA", which still passes the email check in
-            // isAuth.
+            // An empty email keeps the name at "NA" and the email empty, so isAuth stays false.
             if (email != "")
             {
                 answ.email = email;
                 answ.CognomeNome = CognomeNome;
+            }
+            else
+            {
+                answ.email = email;
             }
             currAuth = answ;
             return answ;

@@ -35,14 +35,10 @@ namespace DaltaVan
         {
             OpAuth answ = new OpAuth();
             // An empty email keeps the name at "NA" and the email empty, so isAuth stays false.
+            answ.email = email;
             if (email != "")
             {
-                answ.email = email;
                 answ.CognomeNome = CognomeNome;
-            }
-            else
-            {
-                answ.email = email;
             }
             currAuth = answ;
             return answ;
